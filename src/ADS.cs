@@ -1,0 +1,15 @@
+using UnityEngine;
+
+
+public class ADS : MonoBehaviour
+{
+
+    void Start()
+    {
+    }
+
+    
+    void Update()
+    {
+    }
+}

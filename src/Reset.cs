@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class Reset : MonoBehaviour {
+    public GameObject SlideNextStage;
+    public AudioClip Sound;
+    AudioSource NEWaudio;
+    void OnMouseDown()
+    {
+        NEWaudio = GetComponent<AudioSource>();
+        NEWaudio.PlayOneShot(Sound, 2);
+    }
+    void OnMouseUp()
+    {
+        System.Threading.Thread.Sleep(50);
+       int indexof = SlideNextStage.GetComponent<SlideNextStage>().index;
+        SceneManager.LoadScene(indexof);
+
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class RotCoin : MonoBehaviour
+{
+    public float rotSpeed;
+    void Update()
+    {
+        transform.rotation = transform.rotation * Quaternion.Euler(0, 0, rotSpeed);
+    }
+}

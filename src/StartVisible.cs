@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class StartVisible : MonoBehaviour
+{
+    public GameObject ButtonStart;
+    void Start()
+    {
+        ButtonStart.SetActive(true);
+    }
+    
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class Unlock : MonoBehaviour
+{
+    public GameObject ButtonPlay;
+    public SlideNextStage SlideNextStage;
+    void Start()
+    {
+        
+        if (PlayerPrefs.GetInt("UnlockLvl11") == 1 && (SlideNextStage.GetComponent<SlideNextStage>().index == 11))
+        {
+            ButtonPlay.SetActive(true);
+            ButtonPlay.GetComponent<ButtonPlay>().enabled = true;
+        }
+
+        if (PlayerPrefs.GetInt("UnlockLvl12") == 1 && (SlideNextStage.GetComponent<SlideNextStage>().index == 12))
+        {
+            ButtonPlay.SetActive(true);
+            ButtonPlay.GetComponent<ButtonPlay>().enabled = true;
+        }
+
+        if (PlayerPrefs.GetInt("UnlockLvl13") == 1 && (SlideNextStage.GetComponent<SlideNextStage>().index == 13))
+        {
+            ButtonPlay.SetActive(true);
+            ButtonPlay.GetComponent<ButtonPlay>().enabled = true;
+        }
+
+        if (PlayerPrefs.GetInt("UnlockLvl14") == 1 && (SlideNextStage.GetComponent<SlideNextStage>().index == 14))
+        {
+            ButtonPlay.SetActive(true);
+            ButtonPlay.GetComponent<ButtonPlay>().enabled = true;
+        }
+
+        if (PlayerPrefs.GetInt("UnlockLvl15") == 1 && (SlideNextStage.GetComponent<SlideNextStage>().index == 15))
+        {
+            ButtonPlay.SetActive(true);
+            ButtonPlay.GetComponent<ButtonPlay>().enabled = true;
+        }
+    }
+}
