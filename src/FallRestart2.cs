@@ -43,7 +43,7 @@ public class FallRestart2 : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Ads") != 1)
         {
-            PlayerPrefs.SetInt("AdCounter", AdCounter.GetComponent<AdCOUNTER>().a++);
+            PlayerPrefs.SetInt("AdCounter", ++AdCounter.GetComponent<AdCOUNTER>().a);
             if (PlayerPrefs.GetInt("AdCounter") == 7 && Advertisement.IsReady() && (Advertisement.isInitialized)) { Advertisement.Show(); }
         }
         ScoresReward.SetActive(true);
@@ -158,7 +158,7 @@ public class FallRestart2 : MonoBehaviour
         if (PlayerPrefs.GetInt("TreeTaked_stage6") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 6)
         {
             SlideNext.SetActive(true);
-
+        }
 
             if (PlayerPrefs.GetInt("TreeTaked_stage7") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 7)
             {
@@ -182,7 +182,6 @@ public class FallRestart2 : MonoBehaviour
             {
                 SlideNext.SetActive(true);
             }
-        }
     }
 
 }
