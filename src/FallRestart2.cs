@@ -158,7 +158,7 @@ public class FallRestart2 : MonoBehaviour
         if (PlayerPrefs.GetInt("TreeTaked_stage6") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 6)
         {
             SlideNext.SetActive(true);
-        }
+
 
             if (PlayerPrefs.GetInt("TreeTaked_stage7") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 7)
             {
@@ -182,6 +182,7 @@ public class FallRestart2 : MonoBehaviour
             {
                 SlideNext.SetActive(true);
             }
+        }
     }
 
 }

@@ -1,18 +1,19 @@
 // Starts the game for a test as the start does: the scenes of example/ on the engine stand-in, from a clean state.
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 static class Game
 {
-    public static StringWriter Output;
+    static StringWriter output;
 
-    // Loads a scene from nothing saved, after the given prefs are set; Output gathers what the player sees and hears.
+    // Loads a scene with nothing saved but the given prefs; what the player hears and reads is gathered from here on.
     public static void Start(int scene, params (string key, int value)[] prefs)
     {
-        Console.SetOut(Output = new StringWriter());
+        Console.SetOut(output = new StringWriter());
         Host.Reset();
         Music.muze = false;
         Scenes.Register();
@@ -20,9 +21,19 @@ static class Game
         Host.Load(scene);
     }
 
-    public static GameObject Find(string name) => GameObject.Find(name);
+    public static int Said(string line) => Regex.Matches(output.ToString(), "^" + Regex.Escape(line), RegexOptions.Multiline).Count;
     public static bool Shown(string name) => GameObject.Find(name) != null;
     public static void Click(string name) => Host.Click(GameObject.Find(name));
     public static void Hit(string name) => Host.Hit(GameObject.Find("Player"), GameObject.Find(name));
+    public static void Frame() => Host.Run(Host.FrameTime);
     public static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
+    public static int Pref(string key) => PlayerPrefs.GetInt(key);
+
+    // From the menu to stage 1, and Play there.
+    public static void PlayStage1(params (string key, int value)[] prefs)
+    {
+        Start(0, prefs);
+        Click("Play");
+        Click("Play");
+    }
 }
