@@ -11,7 +11,6 @@ public class MenuTests
     {
         Game.Start(0, ("Coins", 7));
         var music = Game.Get<AudioSource>("Music");
-        Game.Frame();
         Assert.Equal("7", Game.Get<Text>("Coins").text);
 
         Game.Click("Play");
@@ -55,7 +54,6 @@ public class MenuTests
 
         Game.Click("Play");
         Game.Click("ExLevel");
-        Game.Frame();
         Assert.Equal(0, AudioListener.volume);
         Assert.False(Game.Shown("On"));
 

@@ -22,8 +22,9 @@ public class ProgressTests
         Assert.False(Game.Shown("NextLevel"));
         Game.Start(3, ("TreeTaked_stage3", 2));
         Assert.True(Game.Shown("NextLevel"));
-        Game.Start(15);
-        Game.Frame();
+        Game.Start(14, ("TreeTaked_stage14", 2));
+        Game.Click("NextLevel");
+        Assert.Equal(15, Host.SceneIndex);
         Assert.False(Game.Shown("NextLevel"));
     }
 
@@ -56,7 +57,6 @@ public class ProgressTests
 
         Game.Click("ExLevel");
         Game.Click("NextLevel");
-        Host.Run(0.1f);
         Assert.Equal(12, Host.SceneIndex);
         Assert.True(Game.Shown("Play"));
         Assert.False(Game.Shown("Lock"));

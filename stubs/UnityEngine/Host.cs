@@ -26,7 +26,8 @@ namespace UnityEngine
 
         public static void Register(int index, Action build) => builders[index] = build;
 
-        // Every object goes but those given to DontDestroyOnLoad; then the scene is built and its objects awake and start.
+        // Every object goes but those given to DontDestroyOnLoad; then the scene is built, its objects awake and it runs
+        // its first frame (starts, then Update) before it is shown.
         public static void Load(int index)
         {
             objects.RemoveAll(o => !o.Root().kept);
@@ -37,6 +38,7 @@ namespace UnityEngine
             Say("scene loaded: " + index);
             foreach (var root in objects.Where(o => o.transform.parent == null).ToList()) AwakeAll(root);
             StartPass();
+            UpdatePass();
         }
 
         public static void Run(float seconds)
@@ -74,19 +76,26 @@ namespace UnityEngine
             AudioListener.volume = 1;
         }
 
-        // One frame: starts, FixedUpdate, what the player does, Update, then a scene load asked for.
+        // One frame: starts, FixedUpdate, what the player does, then the update pass.
         static void Frame(Action input)
         {
             if (HasQuit) return;
             StartPass();
             foreach (var b in Behaviours().Where(b => b.isActiveAndEnabled && b.started)) Send(b, "FixedUpdate");
             input?.Invoke();
+            UpdatePass();
+        }
+
+        // Update, then the starts of what Update enabled, as the engine runs them before the frame ends; then a scene load asked for.
+        static void UpdatePass()
+        {
             foreach (var b in Behaviours())
             {
                 if (!b.isActiveAndEnabled) continue;
                 Start(b);
                 Send(b, "Update");
             }
+            StartPass();
             if (pendingScene is int index)
             {
                 pendingScene = null;
