@@ -15,6 +15,7 @@ public class Music : MonoBehaviour
         else
         {
             audioa.Stop();
+            Destroy(gameObject);
         }
     }
 

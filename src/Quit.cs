@@ -4,6 +4,7 @@ public class Quit : MonoBehaviour
 {
     void Start()
     {
+        if (FindObjectsOfType<Quit>().Length > 1) Destroy(gameObject);
         DontDestroyOnLoad(gameObject);
     }
 

@@ -3,7 +3,7 @@ using UnityEngine;
 public class RotCoin : MonoBehaviour
 {
     public float rotSpeed;
-    void Update()
+    void FixedUpdate()
     {
         transform.rotation = transform.rotation * Quaternion.Euler(0, 0, rotSpeed);
     }

@@ -13,6 +13,12 @@ namespace UnityEngine
             var gameObject = target as GameObject ?? (target as Component)?.gameObject;
             gameObject.Root().kept = true;
         }
+
+        // The object and its children leave the scene; this frame's passes, already under way, still reach them.
+        public static void Destroy(Object target) => Host.objects.RemoveAll(o => o.IsWithin((GameObject)target));
+
+        public static T[] FindObjectsOfType<T>() where T : Object =>
+            Host.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().ToArray();
     }
 
     public class GameObject : Object
