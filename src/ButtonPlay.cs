@@ -63,12 +63,12 @@ public class ButtonPlay : MonoBehaviour
         CoinOMeter.SetActive(true);
         CoinSprite.SetActive(true);
         
-        switch (SlideNextStage.GetComponent<SlideNextStage>().index)
+        switch (SlideNextStage.index)
         {
             case 1:
-                if (PlayerPrefs.GetInt("TreeTaked_stage1") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage1") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage1", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage1", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage1") == 0)
                 {
@@ -88,9 +88,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 2:
-                if (PlayerPrefs.GetInt("TreeTaked_stage2") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage2") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage2", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage2", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage2") == 0)
                 {
@@ -110,9 +110,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 3:
-                if (PlayerPrefs.GetInt("TreeTaked_stage3") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage3") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage3", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage3", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage3") == 0)
                 {
@@ -132,9 +132,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 4:
-                if (PlayerPrefs.GetInt("TreeTaked_stage4") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage4") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage4", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage4", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage4") == 0)
                 {
@@ -154,9 +154,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 5:
-                if (PlayerPrefs.GetInt("TreeTaked_stage5") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage5") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage5", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage5", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage5") == 0)
                 {
@@ -176,9 +176,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 6:
-                if (PlayerPrefs.GetInt("TreeTaked_stage6") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage6") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage6", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage6", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage6") == 0)
                 {
@@ -198,9 +198,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 7:
-                if (PlayerPrefs.GetInt("TreeTaked_stage7") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage7") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage7", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage7", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage7") == 0)
                 {
@@ -220,9 +220,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 8:
-                if (PlayerPrefs.GetInt("TreeTaked_stage8") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage8") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage8", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage8", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage8") == 0)
                 {
@@ -242,9 +242,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 9:
-                if (PlayerPrefs.GetInt("TreeTaked_stage9") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage9") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage9", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage9", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage9") == 0)
                 {
@@ -264,9 +264,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 10:
-                if (PlayerPrefs.GetInt("TreeTaked_stage10") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage10") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage10", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage10", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage10") == 0)
                 {
@@ -286,9 +286,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 11:
-                if (PlayerPrefs.GetInt("TreeTaked_stage11") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage11") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage11", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage11", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage11") == 0)
                 {
@@ -308,9 +308,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 12:
-                if (PlayerPrefs.GetInt("TreeTaked_stage12") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage12") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage12", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage12", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage12") == 0)
                 {
@@ -330,9 +330,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 13:
-                if (PlayerPrefs.GetInt("TreeTaked_stage13") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage13") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage13", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage13", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage13") == 0)
                 {
@@ -352,9 +352,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 14:
-                if (PlayerPrefs.GetInt("TreeTaked_stage14") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage14") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage14", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage14", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage14") == 0)
                 {
@@ -374,9 +374,9 @@ public class ButtonPlay : MonoBehaviour
                 }
                 break;
             case 15:
-                if (PlayerPrefs.GetInt("TreeTaked_stage15") < IndexScore.GetComponent<IndexScore>().IndexOfScore)
+                if (PlayerPrefs.GetInt("TreeTaked_stage15") < IndexScore.IndexOfScore)
                 {
-                    PlayerPrefs.SetInt("TreeTaked_stage15", IndexScore.GetComponent<IndexScore>().IndexOfScore);
+                    PlayerPrefs.SetInt("TreeTaked_stage15", IndexScore.IndexOfScore);
                 }
                 if (PlayerPrefs.GetInt("TreeTaked_stage15") == 0)
                 {

@@ -22,9 +22,9 @@ public class CoinPlus : MonoBehaviour
     {
         CoinAudio.Play();
         CoinParticle.Play();
-        CoinNow.GetComponent<CoinNow>().Coin = PlayerPrefs.GetInt("Coins");
+        CoinNow.Coin = PlayerPrefs.GetInt("Coins");
 
-        PlayerPrefs.SetInt("Coins", CoinNow.GetComponent<CoinNow>().Coin + 1);
+        PlayerPrefs.SetInt("Coins", CoinNow.Coin + 1);
         stringOFcoin = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
         CoinOMeter.GetComponent<UnityEngine.UI.Text>().text = stringOFcoin;
         gameObject.SetActive(false);

@@ -43,7 +43,7 @@ public class FallRestart2 : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Ads") != 1)
         {
-            PlayerPrefs.SetInt("AdCounter", ++AdCounter.GetComponent<AdCOUNTER>().a);
+            PlayerPrefs.SetInt("AdCounter", ++AdCounter.a);
             if (PlayerPrefs.GetInt("AdCounter") == 7 && Advertisement.IsReady() && (Advertisement.isInitialized)) { Advertisement.Show(); }
         }
         ScoresReward.SetActive(true);
@@ -62,7 +62,7 @@ public class FallRestart2 : MonoBehaviour
         ScoreText.SetActive(false);
         ScoreText.GetComponent<Image>().sprite = sprite0;
 
-        index.GetComponent<IndexScore>().IndexOfScore = 0;
+        index.IndexOfScore = 0;
         Tree1.SetActive(true);
         Tree2.SetActive(true);
         Tree3.SetActive(true);
@@ -70,56 +70,56 @@ public class FallRestart2 : MonoBehaviour
         CoinSprite.SetActive(true);
 
 
-        if (PlayerPrefs.GetInt("TreeTaked_stage1") < 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 1)
+        if (PlayerPrefs.GetInt("TreeTaked_stage1") < 2 && SlideNextStag.index == 1)
         {
             SlideNext.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage2") < 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 2)
+        if (PlayerPrefs.GetInt("TreeTaked_stage2") < 2 && SlideNextStag.index == 2)
         {
             SlideNext.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage3") < 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 3)
+        if (PlayerPrefs.GetInt("TreeTaked_stage3") < 2 && SlideNextStag.index == 3)
         {
             SlideNext.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage4") < 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 4)
+        if (PlayerPrefs.GetInt("TreeTaked_stage4") < 2 && SlideNextStag.index == 4)
         {
             SlideNext.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage5") < 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 5)
+        if (PlayerPrefs.GetInt("TreeTaked_stage5") < 2 && SlideNextStag.index == 5)
         {
             SlideNext.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage6") < 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 6)
-        {
-            SlideNext.SetActive(false);
-
-
-        }
-        if (PlayerPrefs.GetInt("TreeTaked_stage7") < 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 7)
+        if (PlayerPrefs.GetInt("TreeTaked_stage6") < 2 && SlideNextStag.index == 6)
         {
             SlideNext.SetActive(false);
 
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage8") < 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 8)
+        if (PlayerPrefs.GetInt("TreeTaked_stage7") < 2 && SlideNextStag.index == 7)
         {
             SlideNext.SetActive(false);
 
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage9") < 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 9)
+        if (PlayerPrefs.GetInt("TreeTaked_stage8") < 2 && SlideNextStag.index == 8)
         {
             SlideNext.SetActive(false);
 
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage10") < 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 10)
+        if (PlayerPrefs.GetInt("TreeTaked_stage9") < 2 && SlideNextStag.index == 9)
+        {
+            SlideNext.SetActive(false);
+
+
+        }
+        if (PlayerPrefs.GetInt("TreeTaked_stage10") < 2 && SlideNextStag.index == 10)
         {
             SlideNext.SetActive(false);
         }
@@ -130,55 +130,55 @@ public class FallRestart2 : MonoBehaviour
 
 
 
-        if (PlayerPrefs.GetInt("TreeTaked_stage1") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 1)
+        if (PlayerPrefs.GetInt("TreeTaked_stage1") >= 2 && SlideNextStag.index == 1)
         {
             SlideNext.SetActive(true);
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage2") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 2)
+        if (PlayerPrefs.GetInt("TreeTaked_stage2") >= 2 && SlideNextStag.index == 2)
         {
             SlideNext.SetActive(true);
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage3") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 3)
+        if (PlayerPrefs.GetInt("TreeTaked_stage3") >= 2 && SlideNextStag.index == 3)
         {
             SlideNext.SetActive(true);
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage4") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 4)
+        if (PlayerPrefs.GetInt("TreeTaked_stage4") >= 2 && SlideNextStag.index == 4)
         {
             SlideNext.SetActive(true);
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage5") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 5)
+        if (PlayerPrefs.GetInt("TreeTaked_stage5") >= 2 && SlideNextStag.index == 5)
         {
             SlideNext.SetActive(true);
 
         }
-        if (PlayerPrefs.GetInt("TreeTaked_stage6") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 6)
+        if (PlayerPrefs.GetInt("TreeTaked_stage6") >= 2 && SlideNextStag.index == 6)
         {
             SlideNext.SetActive(true);
 
 
-            if (PlayerPrefs.GetInt("TreeTaked_stage7") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 7)
+            if (PlayerPrefs.GetInt("TreeTaked_stage7") >= 2 && SlideNextStag.index == 7)
             {
                 SlideNext.SetActive(true);
 
 
             }
-            if (PlayerPrefs.GetInt("TreeTaked_stage8") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 8)
+            if (PlayerPrefs.GetInt("TreeTaked_stage8") >= 2 && SlideNextStag.index == 8)
             {
                 SlideNext.SetActive(true);
 
 
             }
-            if (PlayerPrefs.GetInt("TreeTaked_stage9") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 9)
+            if (PlayerPrefs.GetInt("TreeTaked_stage9") >= 2 && SlideNextStag.index == 9)
             {
                 SlideNext.SetActive(true);
 
 
             }
-            if (PlayerPrefs.GetInt("TreeTaked_stage10") >= 2 && SlideNextStag.GetComponent<SlideNextStage>().index == 10)
+            if (PlayerPrefs.GetInt("TreeTaked_stage10") >= 2 && SlideNextStag.index == 10)
             {
                 SlideNext.SetActive(true);
             }

@@ -20,7 +20,7 @@ public class Lock11 : MonoBehaviour
     }
     void OnMouseDown()
     {
-        if (PlayerPrefs.GetInt("Coins") >= 3000 && SlideNextStage.GetComponent<SlideNextStage>().index == 11)
+        if (PlayerPrefs.GetInt("Coins") >= 3000 && SlideNextStage.index == 11)
         {
             YesSound.Play();
             YES.SetActive(true);
@@ -30,12 +30,12 @@ public class Lock11 : MonoBehaviour
             
         }
 
-        if (PlayerPrefs.GetInt("Coins") < 3000 && SlideNextStage.GetComponent<SlideNextStage>().index == 11)
+        if (PlayerPrefs.GetInt("Coins") < 3000 && SlideNextStage.index == 11)
         {
             NoSound.Play();
         }
 
-        if (PlayerPrefs.GetInt("Coins") >= 4000 && SlideNextStage.GetComponent<SlideNextStage>().index == 12)
+        if (PlayerPrefs.GetInt("Coins") >= 4000 && SlideNextStage.index == 12)
         {
             YesSound.Play();
             YES.SetActive(true);
@@ -43,12 +43,12 @@ public class Lock11 : MonoBehaviour
             Lock.SetActive(false);
             YES.GetComponent<Yes>().enabled = true;            
         }
-        if (PlayerPrefs.GetInt("Coins") < 4000 && SlideNextStage.GetComponent<SlideNextStage>().index == 12)
+        if (PlayerPrefs.GetInt("Coins") < 4000 && SlideNextStage.index == 12)
         {
             NoSound.Play();
         }
 
-        if (PlayerPrefs.GetInt("Coins") >= 5000 && SlideNextStage.GetComponent<SlideNextStage>().index == 13)
+        if (PlayerPrefs.GetInt("Coins") >= 5000 && SlideNextStage.index == 13)
         {
             YesSound.Play();
             YES.SetActive(true);
@@ -58,12 +58,12 @@ public class Lock11 : MonoBehaviour
            
         }
 
-        if (PlayerPrefs.GetInt("Coins") < 5000 && SlideNextStage.GetComponent<SlideNextStage>().index == 13)
+        if (PlayerPrefs.GetInt("Coins") < 5000 && SlideNextStage.index == 13)
         {
             NoSound.Play();
         }
 
-        if (PlayerPrefs.GetInt("Coins") >= 7000 && SlideNextStage.GetComponent<SlideNextStage>().index == 14)
+        if (PlayerPrefs.GetInt("Coins") >= 7000 && SlideNextStage.index == 14)
         {
             YesSound.Play();
             YES.SetActive(true);
@@ -71,12 +71,12 @@ public class Lock11 : MonoBehaviour
             Lock.SetActive(false);
             YES.GetComponent<Yes>().enabled = true;
         }
-        if (PlayerPrefs.GetInt("Coins") < 7000 && SlideNextStage.GetComponent<SlideNextStage>().index == 14)
+        if (PlayerPrefs.GetInt("Coins") < 7000 && SlideNextStage.index == 14)
         {
             NoSound.Play();
         }
 
-        if (PlayerPrefs.GetInt("Coins") >= 10000 && SlideNextStage.GetComponent<SlideNextStage>().index == 15)
+        if (PlayerPrefs.GetInt("Coins") >= 10000 && SlideNextStage.index == 15)
         {
             YesSound.Play();
             YES.SetActive(true);
@@ -84,7 +84,7 @@ public class Lock11 : MonoBehaviour
             Lock.SetActive(false);
             YES.GetComponent<Yes>().enabled = true;          
         }
-        if (PlayerPrefs.GetInt("Coins") < 10000 && SlideNextStage.GetComponent<SlideNextStage>().index == 15)
+        if (PlayerPrefs.GetInt("Coins") < 10000 && SlideNextStage.index == 15)
         {
             NoSound.Play();
         }

@@ -33,12 +33,12 @@ public class RestartLevel : MonoBehaviour
         NEWaudio.PlayOneShot(Sound, 1);
 
 
-        switch (IndexOfStage.GetComponent<SlideNextStage>().index)
+        switch (IndexOfStage.index)
         {
 
 
             case 1:
-                if (PlayerPrefs.GetInt("TreeTaked_stage1") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage1", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage1") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage1", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage1") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage1") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage1") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -46,7 +46,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 2:
-                if (PlayerPrefs.GetInt("TreeTaked_stage2") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage2", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage2") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage2", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage2") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage2") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage2") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -54,7 +54,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 3:
-                if (PlayerPrefs.GetInt("TreeTaked_stage3") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage3", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage3") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage3", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage3") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage3") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage3") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -62,7 +62,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 4:
-                if (PlayerPrefs.GetInt("TreeTaked_stage4") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage4", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage4") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage4", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage4") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage4") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage4") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -70,7 +70,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 5:
-                if (PlayerPrefs.GetInt("TreeTaked_stage5") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage5", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage5") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage5", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage5") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage5") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage5") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -78,7 +78,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 6:
-                if (PlayerPrefs.GetInt("TreeTaked_stage6") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage6", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage6") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage6", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage6") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage6") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage6") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -86,7 +86,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 7:
-                if (PlayerPrefs.GetInt("TreeTaked_stage7") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage7", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage7") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage7", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage7") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage7") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage7") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -94,7 +94,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 8:
-                if (PlayerPrefs.GetInt("TreeTaked_stage8") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage8", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage8") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage8", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage8") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage8") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage8") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -102,7 +102,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 9:
-                if (PlayerPrefs.GetInt("TreeTaked_stage9") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage9", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage9") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage9", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage9") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage9") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage9") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -110,7 +110,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 10:
-                if (PlayerPrefs.GetInt("TreeTaked_stage10") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage10", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage10") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage10", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage10") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage10") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage10") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -118,7 +118,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 11:
-                if (PlayerPrefs.GetInt("TreeTaked_stage11") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage11", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage11") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage11", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage11") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage11") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage11") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -126,7 +126,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 12:
-                if (PlayerPrefs.GetInt("TreeTaked_stage12") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage12", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage12") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage12", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage12") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage12") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage12") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -134,7 +134,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 13:
-                if (PlayerPrefs.GetInt("TreeTaked_stage13") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage13", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage13") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage13", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage13") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage13") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage13") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -142,7 +142,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 14:
-                if (PlayerPrefs.GetInt("TreeTaked_stage14") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage14", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage14") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage14", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage14") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage14") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage14") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }
@@ -150,7 +150,7 @@ public class RestartLevel : MonoBehaviour
 
                 break;
             case 15:
-                if (PlayerPrefs.GetInt("TreeTaked_stage15") < IndexScore.GetComponent<IndexScore>().IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage15", IndexScore.GetComponent<IndexScore>().IndexOfScore); }
+                if (PlayerPrefs.GetInt("TreeTaked_stage15") < IndexScore.IndexOfScore) { PlayerPrefs.SetInt("TreeTaked_stage15", IndexScore.IndexOfScore); }
                 if (PlayerPrefs.GetInt("TreeTaked_stage15") == 0) { SpriteTree.GetComponent<Image>().sprite = sprite0; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage15") == 1) { SpriteTree.GetComponent<Image>().sprite = sprite1; }
                 if (PlayerPrefs.GetInt("TreeTaked_stage15") == 2) { SpriteTree.GetComponent<Image>().sprite = sprite2; }

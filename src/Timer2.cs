@@ -22,9 +22,9 @@ public class Timer2 : MonoBehaviour
     public string timerr;
     void Update()
     {
-        ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer -= Time.deltaTime;
+        ButtonPlay.TimeFORTimer -= Time.deltaTime;
 
-        timer = ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer;
+        timer = ButtonPlay.TimeFORTimer;
         timerr = System.Convert.ToString(timer);
         if (timer > 10 && timer < 100)
         {
@@ -53,7 +53,7 @@ public class Timer2 : MonoBehaviour
             ScoreText.SetActive(false);
 
             ScoreText.GetComponent<Image>().sprite = sprite0;
-            index.GetComponent<IndexScore>().IndexOfScore = 0;
+            index.IndexOfScore = 0;
 
             Tree1.SetActive(true);
             Tree2.SetActive(true);
@@ -61,7 +61,7 @@ public class Timer2 : MonoBehaviour
             gameObject.SetActive(false);
 
             SpriteTimer.SetActive(false);
-            ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer = ButtonPlay.GetComponent<ButtonPlay>().TimeGlobal;
+            ButtonPlay.TimeFORTimer = ButtonPlay.TimeGlobal;
             ScoresReward.SetActive(true);
         }
     }

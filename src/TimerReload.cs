@@ -20,9 +20,9 @@ public class TimerReload : MonoBehaviour
 
     void Update()
     {
-        float time = ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer;
-        ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer = ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer - Time.deltaTime;
-        timer = ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer;
+        float time = ButtonPlay.TimeFORTimer;
+        ButtonPlay.TimeFORTimer = ButtonPlay.TimeFORTimer - Time.deltaTime;
+        timer = ButtonPlay.TimeFORTimer;
         timerr = System.Convert.ToString(timer);
 
         if (timer > 10 && timer < 100)
@@ -43,7 +43,7 @@ public class TimerReload : MonoBehaviour
 
         if (time <= 0)
         {
-            SceneManager.LoadScene(SlideNextStage.GetComponent<SlideNextStage>().index);
+            SceneManager.LoadScene(SlideNextStage.index);
         }
     }
 }

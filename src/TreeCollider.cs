@@ -20,8 +20,8 @@ public class TreeCollider : MonoBehaviour
     {
         sound.Play();
         particlee.Play();
-        ScoreIndex.GetComponent<IndexScore>().IndexOfScore++;
-        indexx = ScoreIndex.GetComponent<IndexScore>().IndexOfScore;
+        ScoreIndex.IndexOfScore++;
+        indexx = ScoreIndex.IndexOfScore;
 
         if (indexx == 1)
         {

@@ -20,7 +20,7 @@ public class Yes : MonoBehaviour
         GameObject.GetComponent<Unlock>().enabled = true;
 
         {
-            if (PlayerPrefs.GetInt("Coins") >= 3000 && SlideNextStage.GetComponent<SlideNextStage>().index == 11)
+            if (PlayerPrefs.GetInt("Coins") >= 3000 && SlideNextStage.index == 11)
             {
                 UnlockSound.Play();
 
@@ -33,7 +33,7 @@ public class Yes : MonoBehaviour
                 YES.SetActive(false);
                 NO.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("Coins") >= 4000 && SlideNextStage.GetComponent<SlideNextStage>().index == 12)
+            if (PlayerPrefs.GetInt("Coins") >= 4000 && SlideNextStage.index == 12)
             {
                 UnlockSound.Play();
                 PlayerPrefs.SetInt("UnlockLvl12", 1);
@@ -44,7 +44,7 @@ public class Yes : MonoBehaviour
                 YES.SetActive(false);
                 NO.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("Coins") >= 5000 && SlideNextStage.GetComponent<SlideNextStage>().index == 13)
+            if (PlayerPrefs.GetInt("Coins") >= 5000 && SlideNextStage.index == 13)
             {
                 UnlockSound.Play();
                 PlayerPrefs.SetInt("UnlockLvl13", 1);
@@ -55,7 +55,7 @@ public class Yes : MonoBehaviour
                 YES.SetActive(false);
                 NO.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("Coins") >= 7000 && SlideNextStage.GetComponent<SlideNextStage>().index == 14)
+            if (PlayerPrefs.GetInt("Coins") >= 7000 && SlideNextStage.index == 14)
             {
                 UnlockSound.Play();
                 PlayerPrefs.SetInt("UnlockLvl14", 1);
@@ -66,7 +66,7 @@ public class Yes : MonoBehaviour
                 YES.SetActive(false);
                 NO.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("Coins") >= 10000 && SlideNextStage.GetComponent<SlideNextStage>().index == 15)
+            if (PlayerPrefs.GetInt("Coins") >= 10000 && SlideNextStage.index == 15)
             {
                 UnlockSound.Play();
                 PlayerPrefs.SetInt("UnlockLvl15", 1);
