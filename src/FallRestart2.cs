@@ -52,8 +52,7 @@ public class FallRestart2 : MonoBehaviour
         Logo.SetActive(true);
         NEWaudio = GetComponent<AudioSource>();
         NEWaudio.PlayOneShot(Sound, 1);
-        Quaternion rotation = Quaternion.AngleAxis(0, Vector3.up);
-        Player.transform.rotation = rotation;
+        Player.transform.rotation = Quaternion.identity;
         MoveWhile.enabled = false;
         Player.transform.position = Position.transform.position;
         SlideNext.SetActive(true);

@@ -38,8 +38,7 @@ public class Timer2 : MonoBehaviour
         if (timer <= 0)
         {
             Sound.Play();
-            Quaternion LookAtRotationOnlyY = Quaternion.AngleAxis(0, Vector3.up);
-            Player.transform.rotation = LookAtRotationOnlyY;
+            Player.transform.rotation = Quaternion.identity;
 
             MoveWhile.enabled = false;
             Player.transform.position = Position.transform.position;
