@@ -6,7 +6,7 @@ public class CoinInMenu : MonoBehaviour
 
     void Update()
     {
-        string timer = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
-        gameObject.GetComponent<Text>().text = timer;
+        string coins = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
+        gameObject.GetComponent<Text>().text = coins;
         }
 }

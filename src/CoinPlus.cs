@@ -10,11 +10,11 @@ public class CoinPlus : MonoBehaviour
     public AudioSource CoinAudio;
     public ParticleSystem CoinParticle;
 
-    private string stringOFcoin;
+    private string coinsText;
     void Start()
     {
-        stringOFcoin = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
-        CoinOMeter.GetComponent<UnityEngine.UI.Text>().text = stringOFcoin;
+        coinsText = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
+        CoinOMeter.GetComponent<UnityEngine.UI.Text>().text = coinsText;
         
     }
 
@@ -25,8 +25,8 @@ public class CoinPlus : MonoBehaviour
         CoinNow.Coin = PlayerPrefs.GetInt("Coins");
 
         PlayerPrefs.SetInt("Coins", CoinNow.Coin + 1);
-        stringOFcoin = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
-        CoinOMeter.GetComponent<UnityEngine.UI.Text>().text = stringOFcoin;
+        coinsText = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
+        CoinOMeter.GetComponent<UnityEngine.UI.Text>().text = coinsText;
         gameObject.SetActive(false);
 
     }

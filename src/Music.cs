@@ -3,14 +3,14 @@ using UnityEngine;
 public class Music : MonoBehaviour
 {
     public AudioSource audioa;
-    public static bool muze;
+    public static bool Playing;
 
     private void Start()
     {
-        if (!muze)
+        if (!Playing)
         {
             audioa.Play();
-            muze = true;
+            Playing = true;
         }
         else
         {

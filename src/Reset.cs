@@ -13,8 +13,8 @@ public class Reset : MonoBehaviour {
     void OnMouseUp()
     {
         System.Threading.Thread.Sleep(50);
-       int indexof = SlideNextStage.GetComponent<SlideNextStage>().index;
-        SceneManager.LoadScene(indexof);
+       int index = SlideNextStage.GetComponent<SlideNextStage>().index;
+        SceneManager.LoadScene(index);
 
     }
 }

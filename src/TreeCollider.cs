@@ -11,7 +11,7 @@ public class TreeCollider : MonoBehaviour
     public ParticleSystem particlee;
     public IndexScore ScoreIndex;
     public int rotSpeed;
-    int indexx;
+    int treesTaken;
     void FixedUpdate()
     {
         transform.rotation = transform.rotation * Quaternion.Euler(0, 0, rotSpeed);
@@ -21,17 +21,17 @@ public class TreeCollider : MonoBehaviour
         sound.Play();
         particlee.Play();
         ScoreIndex.IndexOfScore++;
-        indexx = ScoreIndex.IndexOfScore;
+        treesTaken = ScoreIndex.IndexOfScore;
 
-        if (indexx == 1)
+        if (treesTaken == 1)
         {
             ScoreText.GetComponent<Image>().sprite = sprite0;
         }
-        if (indexx == 2)
+        if (treesTaken == 2)
         {
             ScoreText.GetComponent<Image>().sprite = sprite1;
         }
-        if (indexx == 3)
+        if (treesTaken == 3)
         {
             ScoreText.GetComponent<Image>().sprite = sprite2;
 

@@ -15,7 +15,7 @@ static class Game
     {
         Console.SetOut(output = new StringWriter());
         Host.Reset();
-        Music.muze = false;
+        Music.Playing = false;
         Scenes.Register();
         foreach (var (key, value) in prefs) PlayerPrefs.SetInt(key, value);
         Host.Load(scene);
